@@ -1,0 +1,12 @@
+namespace IXVEVO.App.SWChooser.Interfaces
+{
+    using IXVEVO.CommonTools.CSI;
+
+    public interface ILoggerProvider
+    {
+        /// <summary>
+        /// May return null. AppStartup then registers no ILogger.
+        /// </summary>
+        ILogger GetLogger(CmdLineArgs cmdLineArgs);
+    }
+}

@@ -1,0 +1,19 @@
+namespace IXVEVO.App.SWChooser.Interfaces
+{
+    using System.Threading;
+    using IXVEVO.App.SWChooser.Services;
+
+    /// <summary>
+    /// Wraps mutex creation and release behind an interface ApplicationMutex can depend on.
+    /// </summary>
+    public interface IMutexFactory
+    {
+        void CreateMutex(
+            bool initiallyOwned,
+            string name,
+            ApplicationMutex.CreatedMutex mutex);
+
+        void ReleaseMutex(
+            Mutex mutex);
+    }
+}
