@@ -1,0 +1,24 @@
+namespace IXVEVO.App.SWChooser.Services
+{
+    using System.Threading;
+    using IXVEVO.App.SWChooser.Interfaces;
+
+    public class MutexFactory : IMutexFactory
+    {
+        public void CreateMutex(
+            bool initiallyOwned,
+            string name,
+            ApplicationMutex.CreatedMutex mutex)
+        {
+            bool createdNew;
+            Mutex created = new Mutex(initiallyOwned, name, out createdNew);
+            mutex(created, createdNew);
+        }
+
+        public void ReleaseMutex(
+            Mutex mutex)
+        {
+            mutex.Close();
+        }
+    }
+}
