@@ -14,7 +14,7 @@ namespace IXVEVO.App.SWChooser.Services
         private const string MutexName = "IXVEVO.App.SWChooser.ApplicationMutex";
 
         /// <summary>
-        /// The mutex this instance created, kept for the life of the process.
+        /// The mutex created new by the first instance, kept for the life of the process.
         /// </summary>
         private static Mutex m_ownedMutex;
 

@@ -3,6 +3,9 @@ namespace IXVEVO.App.SWChooser.Services
     using System.Threading;
     using IXVEVO.App.SWChooser.Interfaces;
 
+    /// <summary>
+    /// Creates named mutexes and closes them.
+    /// </summary>
     public class MutexFactory : IMutexFactory
     {
         public void CreateMutex(
