@@ -38,11 +38,21 @@ namespace IXVEVO.App.SWChooser
 
         /// <summary>
         /// The action runs on a thread-pool thread through delegate BeginInvoke. The caller does
-        /// not wait for it.
+        /// not wait for it; an exception it throws is logged when it ends.
         /// </summary>
         private void DoAsync(Action action)
         {
-            action.BeginInvoke(null, null);
+            action.BeginInvoke(result =>
+            {
+                try
+                {
+                    action.EndInvoke(result);
+                }
+                catch (Exception e)
+                {
+                    m_logger.LogInfo("SWChooserApp - async action failed: " + e.Message);
+                }
+            }, null);
         }
 
         /// <summary>
@@ -67,7 +77,10 @@ namespace IXVEVO.App.SWChooser
         {
             if (m_bpCDEvent != null)
             {
-                m_bpCDEvent.BeginInvoke(this, EventArgs.Empty, null, null);
+                foreach (EventHandler handler in m_bpCDEvent.GetInvocationList())
+                {
+                    handler.BeginInvoke(this, EventArgs.Empty, null, null);
+                }
             }
         }
 

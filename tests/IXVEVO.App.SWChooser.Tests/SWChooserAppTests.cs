@@ -79,18 +79,19 @@ namespace IXVEVO.App.SWChooser.Tests
         }
 
         [Fact]
-        public void LaunchBonusPackWithoutTheDiscWaitsForItAndStartsNothing()
+        public void LaunchBonusPackWithoutTheDiscNotifiesEveryWaitHandlerAndStartsNothing()
         {
             ISWChooserApp app = StartApp();
             app.SWChooserConfig.CDRootPath = NewDisc();
-            ManualResetEvent waiting = new ManualResetEvent(false);
+            CountdownEvent waiting = new CountdownEvent(2);
             bool launched = false;
-            app.BonusPackWaitForCDInsert += (s, e) => waiting.Set();
+            app.BonusPackWaitForCDInsert += (s, e) => waiting.Signal();
+            app.BonusPackWaitForCDInsert += (s, e) => waiting.Signal();
             app.BonusPackLaunched += (s, e) => launched = true;
 
             app.LaunchBonusPack();
 
-            Assert.True(waiting.WaitOne(10000));
+            Assert.True(waiting.Wait(10000));
             Assert.False(launched);
         }
 
