@@ -11,7 +11,7 @@ namespace IXVEVO.App.SWChooser.Interfaces
         void CreateMutex(
             bool initiallyOwned,
             string name,
-            ApplicationMutex.CreatedMutex mutex);
+            ApplicationMutex.CreatedMutex callback);
 
         void ReleaseMutex(
             Mutex mutex);

@@ -11,11 +11,11 @@ namespace IXVEVO.App.SWChooser.Services
         public void CreateMutex(
             bool initiallyOwned,
             string name,
-            ApplicationMutex.CreatedMutex mutex)
+            ApplicationMutex.CreatedMutex callback)
         {
             bool createdNew;
             Mutex created = new Mutex(initiallyOwned, name, out createdNew);
-            mutex(created, createdNew);
+            callback(created, createdNew);
         }
 
         public void ReleaseMutex(
